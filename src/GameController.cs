@@ -339,10 +339,10 @@ public class GameController : MonoBehaviour
                     specialPrefix = prefix[1];
                 }
 
-                // Prefixes whose second letter is p, e or m ("np", "ap", "de", "em" and so on)
+                // "p" and the prefixes whose second letter is p, e or m ("np", "ap", "de", "em" and so on)
                 // carry two numbers split by "|", e.g. "ap2|3r" gives number1 = 2 and number2 = 3
                 // with the "r" cut off the second part.
-                if (specialPrefix == 'p' || specialPrefix == 'e' || specialPrefix == 'm')
+                if (prefix == "p" || specialPrefix == 'p' || specialPrefix == 'e' || specialPrefix == 'm')
                 {
                     string[] split = tileCode.Split('|');
                     number1 = int.Parse(split[0].Substring(index, split[0].Length - index));

@@ -43,7 +43,6 @@ public class Player
 			{"Negatives", 0},
 			{"Numbers", 0},
 			{"Everything", 0},
-			{"Volume", 1},
 		};
 
         // Arithmetic is the only area open at the start; PermissionUpdater adds the rest.
