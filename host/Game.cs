@@ -17,7 +17,7 @@ public static class Game
     {
         { "InnerWall", "#" }, { "Floor", "." }, { "Addition", "+{0}" }, { "Subtraction", "-{0}" },
         { "Multiplication", "*{0}" }, { "Division", "/{0}" }, { "Modulo", "mod{0}" }, { "Logarithm", "log{0}" },
-        { "ExponentiationBase", "{0}^n" }, { "Exponentiation", "^{0}" }, { "PowerTile", "({0})" },
+        { "ExponentiationBase", "{0}^n" }, { "Exponentiation", "{0}" }, { "PowerTile", "({0})" },
         { "AdditionWithPower", "+{0}" }, { "SubtractionWithPower", "-{0}" }, { "MultiplicationWithPower", "*{0}" },
         { "DivisionWithPower", "/{0}" }, { "DivisionWithPowerAO", "/{0}" }, { "EqualWithPower", "={0}" },
         { "Equal", "={0}" }, { "LessThan", "<{0}" }, { "GreaterThan", ">{0}" }, { "IsAPrime", "prime" },
