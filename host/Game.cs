@@ -153,7 +153,8 @@ public static class Game
         {
             var name = g.name.Replace("(Clone)", "");
             if (g.tag == "Item") tray.Add(name.Replace("KeyItem", ""));
-            if (g.tag != "Tile") continue;
+            var sprite = g.GetComponent<SpriteRenderer>();
+            if (g.tag != "Tile" || (sprite != null && sprite.sprite == null)) continue;
             var p = g.transform.position;
             int col = (int)Math.Round((p.x - firstCentre) / step), row = (int)Math.Round((-firstCentre - p.y) / step);
             if (row < 0 || row > 8 || col < 0 || col > 8) continue;
@@ -165,8 +166,7 @@ public static class Game
             else if (symbols.ContainsKey(name)) cell = string.Format(symbols[name], Value(g));
             else cell = name;
             if (name == "Floor" || name == "InnerWall") order = 1;
-            var sprite = g.GetComponent<SpriteRenderer>();
-            if (sprite != null && sprite.sprite != null && sprite.sprite.name == "Repeat") cell += "r";
+            if (sprite != null && sprite.sprite.name == "Repeat") cell += "r";
             if (order >= rank[row, col]) { cells[row, col] = cell; rank[row, col] = order; }
         }
         var board = new StringBuilder();

@@ -10,9 +10,12 @@ public abstract class Level
 
 	public abstract string GetTitle();
 
+	/// <summary>
+	/// Empty by default: the key tray only shows while the footer is empty.
+	/// </summary>
 	public virtual string GetInstruction()
 	{
-		return "Swipe to get your tile to the goal";
+		return string.Empty;
 	}
 
 	public virtual Resource GetResource()

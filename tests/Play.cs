@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
-using Xunit;
+using UnityEngine.UI;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
 /// Each test starts the program afresh: the scripts' static state is set back, and PlayerPrefs
@@ -10,10 +13,12 @@ using Xunit;
 public abstract class Play : IDisposable
 {
     protected readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
+    protected readonly StringWriter printed = new StringWriter();
 
     protected Play()
     {
         Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", prefs);
+        Console.SetOut(printed);
         Restart();
     }
 
@@ -22,28 +27,58 @@ public abstract class Play : IDisposable
     {
         Engine.Reset();
         MessengerInternal.eventTable.Clear();
-        foreach (var type in typeof(GameController).Assembly.GetTypes())
-            if (type.TypeInitializer != null && !type.ContainsGenericParameters && type != typeof(MessengerInternal))
-                type.TypeInitializer.Invoke(null, null);
+        var load = typeof(ApplicationModel).GetMethod("load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        ApplicationModel.player = (Player)load.Invoke(null, null);
+        ApplicationModel.newAreaDiscovered = ApplicationModel.areaCompleted = ApplicationModel.gameCompleted = false;
+        GameController.moveDirection = Direction.None;
+        Tutorial.endTutorial = false;
         Game.Start();
     }
 
-    public void Dispose() { File.Delete(prefs); }
-}
+    protected static Player player { get { return ApplicationModel.player; } }
 
-public class HostTests : Play
-{
-    [Fact]
-    public void FirstLevelPlayedToItsGoalSavesProgressAndOpensTheNext()
+    /// <summary>Opens a level from the level list, as a player does, whatever is unlocked.</summary>
+    protected string Open(string area, int level)
     {
-        Game.Do("tap Play");
-        Game.Do("tap Arithmetic");
-        Game.Do("tap 1");
-        for (int i = 0; i < 7; i++) Game.Do("down");
-        var screen = Game.Do("down");
-        Assert.Contains("Arithmetic 2", screen);
-        Assert.Equal(1, ApplicationModel.player.Progress["Arithmetic"]);
-        Restart();
-        Assert.Equal(1, ApplicationModel.player.Progress["Arithmetic"]);
+        player.AreaChosen = area;
+        Application.LoadLevel("levels");
+        Engine.Frame();
+        Engine.Frame();
+        Find<LevelSelector>("LevelSelector").OnLevelSelect(level.ToString());
+        Game.Run(0.1f);
+        return Game.Screen();
+    }
+
+    protected static string Moves(string moves)
+    {
+        string screen = Game.Screen();
+        foreach (var move in moves.Split(' ', StringSplitOptions.RemoveEmptyEntries)) screen = Game.Do(move);
+        return screen;
+    }
+
+    protected static T[] All<T>()
+    {
+        return Engine.SceneObjects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<T>()).Where(c => c != null).ToArray();
+    }
+
+    protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+
+    protected static string Footer { get { return Find<Text>("Level/Canvas/Footer/Instructions").text; } }
+
+    /// <summary>The row and column of an object on the board, and the number's.</summary>
+    protected static (int, int) CellOf(GameObject g)
+    {
+        var p = g.transform.position;
+        return ((int)Math.Round((2.9775 - p.y) / 0.745), (int)Math.Round((p.x + 2.9775) / 0.745));
+    }
+
+    protected static (int, int) Cell { get { return CellOf(GameController.numberInstance); } }
+
+    protected static int Value { get { return GameController.numberInstance.GetComponent<Number>().GetNumber(); } }
+
+    public void Dispose()
+    {
+        Console.SetOut(new StreamWriter(Console.OpenStandardOutput()) { AutoFlush = true });
+        File.Delete(prefs);
     }
 }
