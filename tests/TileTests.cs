@@ -85,6 +85,8 @@ public class TileTests : Play
         subtractPower.setBaseNumber(3);
         subtractPower.setPowerNumber(2);
         Assert.Equal(-8, Through(subtractPower, 1));
+        Game.Run(5);
+        Assert.Equal("", Footer);
     }
 
     [Fact]
