@@ -86,8 +86,7 @@ public class ProgressTests : Play
         foreach (var area in Scenes.Areas) player.Progress[area] = area == "Everything" ? 15 : 14;
         player.Permissions = Scenes.Areas.ToList();
         Open("Everything", 16);
-        Messenger.Broadcast("LevelComplete");
-        Game.Run(0.1f);
+        Moves("right down right down down right right down down right right down");
         Assert.Equal(100, LevelsRemainingProvider.GetNumberOfLevelsSolved());
         Assert.True(ApplicationModel.gameCompleted);
         Assert.Contains("Canvas/Prompts: Congratulations. You're a Sumaze prodigy!", Game.Screen());
