@@ -155,8 +155,7 @@ public static class Game
             if (g.tag == "Item") tray.Add(name.Replace("KeyItem", ""));
             var sprite = g.GetComponent<SpriteRenderer>();
             if (g.tag != "Tile" || (sprite != null && sprite.sprite == null)) continue;
-            var p = g.transform.position;
-            int col = (int)Math.Round((p.x - firstCentre) / step), row = (int)Math.Round((-firstCentre - p.y) / step);
+            var (row, col) = CellOf(g);
             if (row < 0 || row > 8 || col < 0 || col > 8) continue;
             string cell;
             int order = 2;
@@ -178,6 +177,13 @@ public static class Game
         }
         if (tray.Count > 0) board.AppendLine("  Tray: " + string.Join(" ", tray));
         return board.ToString();
+    }
+
+    /// <summary>The row and column of the board cell that an object stands on.</summary>
+    public static (int row, int col) CellOf(GameObject g)
+    {
+        var p = g.transform.position;
+        return ((int)Math.Round((-firstCentre - p.y) / step), (int)Math.Round((p.x - firstCentre) / step));
     }
 
     static string Value(GameObject g)

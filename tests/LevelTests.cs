@@ -19,10 +19,10 @@ public class LevelTests : Play
         Assert.Equal(ColorConverter.ToColor("1B4F72"), new Color32((byte)(header.r * 255), (byte)(header.g * 255), (byte)(header.b * 255), 255));
 
         // Row 0, column 3 is "f4": the one-corner floor turned by 90 degrees.
-        var corner = Engine.SceneObjects().First(g => g.name == "Floor(Clone)" && CellOf(g) == (0, 3));
+        var corner = Engine.SceneObjects().First(g => g.name == "Floor(Clone)" && Game.CellOf(g) == (0, 3));
         Assert.Equal("floorWithOneRoundedCorner", corner.GetComponent<SpriteRenderer>().sprite.name);
         Assert.Equal(Quaternion.Euler(0, 0, 90).z, corner.transform.rotation.z, 4);
-        var wall = Engine.SceneObjects().First(g => g.name == "InnerWall(Clone)" && CellOf(g) == (2, 5));
+        var wall = Engine.SceneObjects().First(g => g.name == "InnerWall(Clone)" && Game.CellOf(g) == (2, 5));
         Assert.Equal("backgroundWithOneRoundedCorner", wall.GetComponent<SpriteRenderer>().sprite.name);
 
         screen = Open("Everything", 1);

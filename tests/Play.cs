@@ -65,14 +65,7 @@ public abstract class Play : IDisposable
 
     protected static string Footer { get { return Find<Text>("Level/Canvas/Footer/Instructions").text; } }
 
-    /// <summary>The row and column of an object on the board, and the number's.</summary>
-    protected static (int, int) CellOf(GameObject g)
-    {
-        var p = g.transform.position;
-        return ((int)Math.Round((2.9775 - p.y) / 0.745), (int)Math.Round((p.x + 2.9775) / 0.745));
-    }
-
-    protected static (int, int) Cell { get { return CellOf(GameController.numberInstance); } }
+    protected static (int, int) Cell { get { return Game.CellOf(GameController.numberInstance); } }
 
     protected static int Value { get { return GameController.numberInstance.GetComponent<Number>().GetNumber(); } }
 
