@@ -135,7 +135,7 @@ public static class Game
             if ((button == null && trigger == null) || (canvas != null && canvas.alpha == 0)) continue;
             bool live = button != null ? button.enabled : trigger.enabled && trigger.triggers.Count > 0;
             var anim = g.GetComponent<GEAnim>();
-            var label = g.tag == "Area" || string.IsNullOrEmpty(Text(g)) ? g.name : Text(g);
+            var label = button != null || g.tag == "Area" || string.IsNullOrEmpty(Text(g)) ? g.name : Text(g);
             screen.AppendLine("  [" + label + "] " + (image != null && image.sprite != null ? image.sprite.name : "")
                 + (live ? "" : " (locked)") + (anim != null && anim.MovedIn > 0 ? " (moving in)" : ""));
         }

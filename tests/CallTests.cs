@@ -2,7 +2,7 @@ using System;
 using Xunit;
 
 /// <summary>Public calls that no scene starts.</summary>
-public class CallTests : Play
+public class CallTests : Session
 {
     [Fact]
     public void MessengerDeliversEachArityUntilTheListenerIsRemoved()

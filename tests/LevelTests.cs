@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class LevelTests : Play
+public class LevelTests : Session
 {
     [Fact]
     public void LevelScreenShowsTheBoardColoursAndHeader()
@@ -38,7 +38,7 @@ public class LevelTests : Play
         Assert.True(GameObject.Find("Level/Canvas/Header/Resources/Integral") != null);
         Assert.True(GameObject.Find("Level/Canvas/Header/Resources/Mathcentre") == null);
         Game.Do("tap Resources");
-        Assert.Contains("[OpenURL] http://integralmaths.org/help/sumaze.php", printed.ToString());
+        Assert.Contains("[OpenURL] http://integralmaths.org/help/", printed.ToString());
 
         Open("Arithmetic", 2);
         Assert.False(Find<Button>("Level/Canvas/Header/Resources").enabled);

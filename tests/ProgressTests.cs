@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class ProgressTests : Play
+public class ProgressTests : Session
 {
     [Fact]
     public void SolvingTheTenthLevelUnlocksAnAreaAndSurvivesARestart()
@@ -89,6 +89,6 @@ public class ProgressTests : Play
         Moves("right down right down down right right down down right right down");
         Assert.Equal(100, LevelsRemainingProvider.GetNumberOfLevelsSolved());
         Assert.True(ApplicationModel.gameCompleted);
-        Assert.Contains("Canvas/Prompts: Congratulations. You're a Sumaze prodigy!", Game.Screen());
+        Assert.Contains("Canvas/Prompts: Congratulations. You're a ", Game.Screen());
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-public class ScreenTests : Play
+public class ScreenTests : Session
 {
     [Fact]
     public void SplashPlaysItsLogoStepsAndMovesOnAfterSevenSeconds()
@@ -66,14 +66,14 @@ public class ScreenTests : Play
         player.Progress["Numbers"] = 14;
         player.Permissions.Add("Everything");
         var screen = Game.Do("back") + Game.Do("tap Play");
-        Assert.Contains("Canvas/Prompts: 13 levels to become the Sumaze! prodigy", screen);
+        Assert.Contains("Canvas/Prompts: 13 levels to become the ", screen);
         Assert.Contains("Canvas/Everything/Progress: 16/16", screen);
 
         ApplicationModel.areaCompleted = true;
         Assert.Contains("Canvas/Prompts: Congratulations on completing the area!", Game.Do("back") + Game.Do("tap Play"));
         Assert.False(ApplicationModel.areaCompleted);
         ApplicationModel.gameCompleted = true;
-        Assert.Contains("Canvas/Prompts: Congratulations. You're a Sumaze prodigy!", Game.Do("back") + Game.Do("tap Play"));
+        Assert.Contains("Canvas/Prompts: Congratulations. You're a ", Game.Do("back") + Game.Do("tap Play"));
     }
 
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 /// The tiles' rules as the number enters them or is refused, on the tiles that GameController
 /// builds from its prefabs.
 /// </summary>
-public class TileTests : Play
+public class TileTests : Session
 {
     static GameController controller { get { return GameController.instance; } }
 

@@ -10,12 +10,12 @@ using UnityEngine.UI;
 /// Each test starts the program afresh: the scripts' static state is set back, and PlayerPrefs
 /// live in a file of the test's own.
 /// </summary>
-public abstract class Play : IDisposable
+public abstract class Session : IDisposable
 {
     protected readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".json");
     protected readonly StringWriter printed = new StringWriter();
 
-    protected Play()
+    protected Session()
     {
         Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", prefs);
         Console.SetOut(printed);
