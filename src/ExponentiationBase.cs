@@ -65,7 +65,7 @@ public class ExponentiationBase : MonoBehaviour
 				return false;
 			}
 			// Only the upper bound is checked here. For example, 2^10 = 1024 is rejected.
-			if(System.Convert.ToInt32(System.Math.Pow(number, GameController.numberInstance.GetComponent<NumberWithPower>().GetNumber())) > 1000)
+			if(System.Math.Pow(number, GameController.numberInstance.GetComponent<NumberWithPower>().GetNumber()) > 1000)
 			{
 				GameController.numberInstance.GetComponent<NumberWithPower>().PlaySound(1);
 				GameController.instance.SetInstruction("Value can't be above 1000", 5f);
@@ -80,7 +80,7 @@ public class ExponentiationBase : MonoBehaviour
 				GameController.instance.SetInstruction("Only whole number values are allowed", 5f);
 				return false;
 			}
-			if(System.Convert.ToInt32(System.Math.Pow(number, GameController.numberInstance.GetComponent<Number>().GetNumber())) > 1000)
+			if(System.Math.Pow(number, GameController.numberInstance.GetComponent<Number>().GetNumber()) > 1000)
 			{
 				GameController.numberInstance.GetComponent<Number>().PlaySound(1);
 				GameController.instance.SetInstruction("Value can't be above 1000", 5f);

@@ -972,7 +972,7 @@ public class GameController : MonoBehaviour
 
     /// <summary>
     /// Lerp only gets close to the target and never reaches it, so the scales are compared after
-    /// truncating to two decimals, e.g. 1.2493 and 1.25 both give 1.24. The target then flips
+    /// rounding to two decimals, e.g. 1.2493 and 1.25 both give 1.25. The target then flips
     /// between the in and out scale, which makes the icon pulse.
     /// </summary>
     private void scaleHomeIcon()
@@ -980,7 +980,7 @@ public class GameController : MonoBehaviour
         // A factor of deltaTime * 1.5 covers about 1.5% of the remaining gap per frame at 100 fps.
         homeIcon.transform.localScale = Vector3.Lerp(homeIcon.transform.localScale, targetScaledVector, Time.deltaTime * 1.5f);
 
-        if (System.Math.Truncate(100 * homeIcon.transform.localScale.x) / 100 == System.Math.Truncate(100 * targetScaledVector.x) / 100)
+        if (System.Math.Round(100 * homeIcon.transform.localScale.x) / 100 == System.Math.Round(100 * targetScaledVector.x) / 100)
         {
             if (targetScaledVector == targetScaledOutVector)
             {

@@ -60,6 +60,7 @@ public class Goal : MonoBehaviour
 		if (!GameController.numberInstance.GetComponentInChildren<Number>().IsMoving && shouldTrigger && timer > 1.6f)
 		{
 			timer = 0f;
+			shouldTrigger = false;
 			Messenger.Broadcast("LevelComplete");
 		}
 	}

@@ -73,7 +73,7 @@ public class Logarithm : MonoBehaviour
 			// The whole-number check rounds the log and compares it back. log2 8 = 3 passes, and
 			// log2 6 ≈ 2.58 fails. AboutEqual absorbs float error such as 2.9999.
 			double logResult = System.Math.Log(testNumber, number);
-			double convertedTestResult = System.Convert.ToDouble(System.Convert.ToInt32(logResult));
+			double convertedTestResult = System.Math.Round(logResult);
 			if (!PrecisionChecker.AboutEqual(logResult, convertedTestResult))
 			{
 				GameController.instance.SetInstruction("Only whole number values are allowed", 5f);
@@ -91,7 +91,7 @@ public class Logarithm : MonoBehaviour
 				return false;
 			}
 			double logResult = System.Math.Log(testNumber, number);
-			double convertedTestResult = System.Convert.ToDouble(System.Convert.ToInt32(logResult));
+			double convertedTestResult = System.Math.Round(logResult);
 			if (!PrecisionChecker.AboutEqual(logResult, convertedTestResult))
 			{
 				GameController.instance.SetInstruction("Only whole number values are allowed", 5f);

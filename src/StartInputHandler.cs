@@ -104,9 +104,8 @@ public class StartInputHandler : MonoBehaviour
 		Status status = ApplicationModel.player.AreaStatus.Find(x => x.area == area);
 		ApplicationModel.player.AreaChosen = area;
 		int index = ApplicationModel.player.AreaStatus.FindIndex(x => x.area == area);
-		// Status is a struct in a list, so it is replaced whole; this also resets hasCompleted to
-		// false.
-		ApplicationModel.player.AreaStatus[index] = new Status(area,true, false);
+		// Status is a struct in a list, so it is replaced whole, keeping hasCompleted.
+		ApplicationModel.player.AreaStatus[index] = new Status(area,true, status.hasCompleted);
 
 
 		Application.LoadLevel ("levels");

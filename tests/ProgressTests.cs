@@ -19,6 +19,8 @@ public class ProgressTests : Session
         var home = Find<Transform>("Level/Canvas/Header/Home").localScale.x;
         Game.Run(1);
         Assert.True(Find<Transform>("Level/Canvas/Header/Home").localScale.x > home);
+        Game.Run(3);
+        Assert.True(Find<Transform>("Level/Canvas/Header/Home").localScale.x < home * 1.1f);
 
         Restart();
         Assert.Equal(1, player.Progress["Arithmetic"]);
@@ -73,6 +75,8 @@ public class ProgressTests : Session
         Assert.True(player.AreaStatus.Find(s => s.area == "Arithmetic").hasCompleted);
         Assert.Contains("Canvas/Prompts: Congratulations on completing the area!", Game.Screen());
         Assert.False(ApplicationModel.gameCompleted);
+        Game.Do("tap Arithmetic");
+        Assert.True(player.AreaStatus.Find(s => s.area == "Arithmetic").hasCompleted);
 
         Open("Arithmetic", 3);
         Messenger.Broadcast("LevelComplete");

@@ -65,6 +65,7 @@ public class TileTests : Session
         Assert.Equal(3, Through(log, 8));
         Refused(log, 6, "Only whole number values are allowed");
         Refused(log, 0, "log 0 is undefined!");
+        Refused(log, -8, "Only whole number values are allowed");
         var power = Tile<Exponentiation>(controller.Exponentiation);
         power.setPowerNumber(3);
         Assert.Equal(-8, Through(power, -2));
@@ -75,6 +76,7 @@ public class TileTests : Session
         Assert.Equal(32, Through(powerOf, 5));
         Refused(powerOf, -1, "Only whole number values are allowed");
         Refused(powerOf, 10, "Value can't be above 1000");
+        Refused(powerOf, 40, "Value can't be above 1000");
         Assert.Equal(7, Through(Tile<AbsoluteValue>(controller.AbsoluteValue), -7));
         var addPower = Tile<AdditionWithPower>(controller.AdditionWithPowerTile);
         addPower.setBaseNumber(2);
