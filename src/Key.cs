@@ -35,6 +35,7 @@ public class Key : MonoBehaviour
 		// can finish.
 		GetComponent<SpriteRenderer>().sprite = null;
 		GetComponent<BoxCollider2D>().enabled = false;
+		playingSound = true;
 	}
 
 	void Update()

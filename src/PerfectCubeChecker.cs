@@ -5,7 +5,7 @@ public class PerfectCubeChecker
 	public static bool IsPerfectCube(int numberToCheck) {
 		//I'll be passed integers for checking and at the moment
 		//don't really care about supporting floats.
-		double exactValue = System.Math.Pow(numberToCheck, (1.0/3.0));
+		double exactValue = System.Math.Sign(numberToCheck) * System.Math.Pow(System.Math.Abs(numberToCheck), (1.0/3.0));
 		
 		// Since we may not be perfectly precise with cube_rt
 		// we round the real value
