@@ -222,8 +222,8 @@ public class GameController : MonoBehaviour
     {
             const float linkProportion = 0.0505f; // Height of the link relative to the canvas
             var areaLinkHeight = CameraFit.Instance.Height * linkProportion * 100;
-            var areaLinkGO = resourcesButton.GetComponent<RectTransform>();
-            var linkHeight = areaLinkGO.rect.height; // Using this over sprite renderer as it more reliably refelcts the current size
+            var linkRectTransform = resourcesButton.GetComponent<RectTransform>();
+            var linkHeight = linkRectTransform.rect.height; // Using this over sprite renderer as it more reliably refelcts the current size
             var scale = areaLinkHeight / linkHeight;
             resourcesButton.transform.localScale = Vector3.Scale(resourcesButton.transform.localScale, new Vector3(scale, scale, scale));
     }
@@ -233,7 +233,6 @@ public class GameController : MonoBehaviour
     /// </summary>
     private void loadResourceImage()
     {
-        var childImage = resourcesButton.transform.FindChild("Image");
         switch (resource.GetResourceType())
         {
             case ResourceType.Integral:
@@ -544,66 +543,66 @@ public class GameController : MonoBehaviour
         {
             case 1:
             {
-                var obj0 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,0)) as GameObject;
-                obj0.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
                 break;
             }
             case 2:
             {
-                var obj1 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,270)) as GameObject;
-                obj1.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
                 break;
             }
             case 3:
             {
-                var obj2 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,180)) as GameObject;
-                obj2.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
                 break;
             }
             case 4:
             {
-                var obj3 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,90)) as GameObject;
-                obj3.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithOneRoundedCorner;
                 break;
             }
             case 5:
             {
-                var obj4 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,0)) as GameObject;
-                obj4.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
                 break;
             }
             case 6:
             {
-                var obj5 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,270)) as GameObject;
-                obj5.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
                 break;
             }
             case 7:
             {
-                var obj6 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,180)) as GameObject;
-                obj6.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
                 break;
             }
             case 8:
             {
-                var obj7 = Instantiate(Floor,
+                var floor = Instantiate(Floor,
                                       new Vector3(x, y, 0),
                                       Quaternion.Euler(0,0,90)) as GameObject;
-                obj7.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
+                floor.GetComponent<SpriteRenderer>().sprite = areaAssetProvider.floorWithTwoRoundedCorners;
                 break;
             }
             default:
