@@ -9,7 +9,6 @@ public class LevelFactory {
 	public static Level GetLevel(string area, int levelNumber) {
 		string type = area + ".Level" + levelNumber;
 
-		Level level = (Level)System.Activator.CreateInstance(System.Type.GetType(type));
-		return level;
+		return (Level)System.Activator.CreateInstance(System.Type.GetType(type));
 	}
 }

@@ -26,7 +26,7 @@ public class Subtraction : MonoBehaviour, IIsMovable, IIsOperationAllowed {
 	/// Subtracts this tile's number from the entering tile's displayed value.
 	/// </summary>
 	void OnTriggerEnter2D(Collider2D numberObject) {
-		((Number)numberObject.GetComponentInChildren<Number> ()).UpdateNumber (((Number)numberObject.GetComponentInChildren<Number> ()).GetNumber () - this.number);
+		numberObject.GetComponentInChildren<Number> ().UpdateNumber (numberObject.GetComponentInChildren<Number> ().GetNumber () - this.number);
 		// Non-repeat tiles vanish after one use.
 		if (!repeat) {
 			Destroy (gameObject);
