@@ -36,12 +36,12 @@ public class DivisionWithPower : OperationWithPower
 	public bool isMovementAllowed()
 	{
 		// Math.Pow returns a double, and Convert.ToInt32 rounds it to the nearest integer.
-		int tempBase = System.Convert.ToInt32(System.Math.Pow(
+		int fullValue = System.Convert.ToInt32(System.Math.Pow(
 			GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getBaseNumber(),
 			GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getPowerNumber()));
 		// number comes from OperationWithPower. The full value must divide by it exactly or the
 		// move is blocked.
-		if (tempBase % number != 0)
+		if (fullValue % number != 0)
 		{
 			GameController.numberInstance.GetComponent<Number>().PlaySound(1);
 			GameController.instance.SetInstruction("Only whole number values are allowed", 5f);

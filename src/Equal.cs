@@ -29,10 +29,10 @@ public class Equal : MonoBehaviour
 	{
 		if (GameController.numberInstance.GetComponentInChildren<NumberWithPower>() != null)
 		{
-			int tempBase = System.Convert.ToInt32(System.Math.Pow(
+			int fullValue = System.Convert.ToInt32(System.Math.Pow(
 				GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getBaseNumber(),
 				GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getPowerNumber()));
-			if (tempBase == numberToEqual)
+			if (fullValue == numberToEqual)
 			{
 				return true;
 			}

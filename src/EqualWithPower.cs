@@ -22,10 +22,10 @@ public class EqualWithPower : OperationWithPower
 	{
 		if (GameController.numberInstance.GetComponentInChildren<NumberWithPower>() != null)
 		{
-			int tempBase = System.Convert.ToInt32(System.Math.Pow(
+			int fullValue = System.Convert.ToInt32(System.Math.Pow(
 				GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getBaseNumber(),
 				GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getPowerNumber()));
-			if (tempBase == number)
+			if (fullValue == number)
 			{
 				return true;
 			}

@@ -24,10 +24,10 @@ public class Key : MonoBehaviour
 	{
 		// The name minus its first 3 characters pairs the key with a lock. Lock strips 4
 		// characters, so "KeyA" and "LockA" both give "A".
-		string tempName = gameObject.name.Substring(3);
+		string keyColour = gameObject.name.Substring(3);
 		// A random entry key lets several keys with the same name be held at once.
 		string randomKey = "Key" + Random.Range(0, 999999).ToString();
-		numberObject.GetComponentInChildren<Number>().ItemCollection.Add(randomKey,tempName);
+		numberObject.GetComponentInChildren<Number>().ItemCollection.Add(randomKey,keyColour);
 		
 		GetComponent<AudioSource>().clip = clip;
 		GetComponent<AudioSource>().Play();

@@ -13,12 +13,12 @@ public class Lock : MonoBehaviour
 	public bool isMovementAllowed()
 	{
 		// The name minus "Lock" must match the value stored by a Key.
-		string tempLock = gameObject.name.Substring(4);
-		if (GameController.numberInstance.GetComponentInChildren<Number>().ItemCollection.ContainsValue(tempLock))
+		string lockColour = gameObject.name.Substring(4);
+		if (GameController.numberInstance.GetComponentInChildren<Number>().ItemCollection.ContainsValue(lockColour))
 		{
 			foreach (System.Collections.Generic.KeyValuePair<string, string> pair in GameController.numberInstance.GetComponentInChildren<Number>().ItemCollection)
 			{
-				if (pair.Value == tempLock)
+				if (pair.Value == lockColour)
 				{
 					GameController.numberInstance.GetComponentInChildren<Number>().ItemCollection.Remove(pair.Key);
 					break;

@@ -27,11 +27,11 @@ public class Modulo : MonoBehaviour
 	{
 		// C# % keeps the sign of the dividend, so -7 % 3 = -1. Adding number gives 2, which keeps
 		// the result in 0..number-1 for a positive number.
-		int tempValue = numberObject.GetComponentInChildren<Number>().GetNumber() % number;
-		if(tempValue < 0){
-			tempValue += number;
+		int remainder = numberObject.GetComponentInChildren<Number>().GetNumber() % number;
+		if(remainder < 0){
+			remainder += number;
 		}
-		numberObject.GetComponentInChildren<Number>().UpdateNumber(tempValue, true);
+		numberObject.GetComponentInChildren<Number>().UpdateNumber(remainder, true);
 		if(repeat == false){
 			Destroy(gameObject);
 		}

@@ -34,9 +34,9 @@ public class MultiplicationWithPower : OperationWithPower, IIsMovable, IIsOperat
 	public bool isMovementAllowed ()
 	{
 		// Recomputes the current value from base and power, e.g. base 3, power 4 gives 81.
-		int x = Convert.ToInt32(Math.Pow(GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getBaseNumber(), GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getPowerNumber()));
+		int currentValue = Convert.ToInt32(Math.Pow(GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getBaseNumber(), GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getPowerNumber()));
 		// Compares the current value times this tile's own value against 1000.
-		if (x * number <= 1000) {
+		if (currentValue * number <= 1000) {
 			return true;
 		} else {
             GameController.numberInstance.GetComponent<Number>().PlaySound(1);

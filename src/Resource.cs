@@ -3,12 +3,12 @@
 /// </summary>
 public class Resource {
 	string linkText;
-	string uRL;
+	string url;
 	ResourceType resourceType;
 
 	public Resource(string text, string url, ResourceType type) {
 		linkText = text;
-		uRL = url;
+		this.url = url;
 		resourceType = type;
 	}
 	public string GetLinkText() {
@@ -16,7 +16,7 @@ public class Resource {
 	}
 
 	public string GetURL() {
-		return uRL;
+		return url;
 	}
 
 	public ResourceType GetResourceType() {

@@ -50,8 +50,8 @@ public class StartInputHandler : MonoBehaviour
 			}
 			else {
 				Text progress = area.transform.FindChild("Progress").GetComponentInChildren<Text>();
-				int i = ApplicationModel.player.Progress[area.name];
-				progress.text = i +"/" + numberOfLevels;
+				int levelsSolved = ApplicationModel.player.Progress[area.name];
+				progress.text = levelsSolved +"/" + numberOfLevels;
 
 				// Status is a struct, so an area with no entry yields a default with hasEntered
 				// false.
